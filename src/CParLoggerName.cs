@@ -36,9 +36,8 @@ namespace TermoLogger
                     tab.Add(Gl.LoByte(value));
                 }
 
-                // Trailing zero padding from the write is decoded as NUL characters and stays in
-                // sValue.
-                sValue = Encoding.UTF8.GetString(tab.ToArray());
+                // The name ends at the zero padding from the write.
+                sValue = Encoding.UTF8.GetString(tab.ToArray()).Split('\0')[0];
                 bValueOk = true;
             }
             catch (Exception ex)

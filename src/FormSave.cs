@@ -6,12 +6,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 
 
 namespace TermoLogger
@@ -388,29 +388,29 @@ namespace TermoLogger
 
                 Table table = section.AddTable();
                 table.Borders.Width = 0.4;
-                table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Gray;
+                table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Gray;
                 table.Format.Font.Size = 8;
                 // With humidity an extra 80 pt column is added, so the indent shrinks from 3 cm to
                 // 2 cm to keep the wider table on the page.
-                table.Rows.LeftIndent = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(3);
+                table.Rows.LeftIndent = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(3);
                 if (oFile.bHum == true)
                 {
-                    table.Rows.LeftIndent = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(2);
+                    table.Rows.LeftIndent = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(2);
                 }
 
 
-                table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromPoint(50)).Format.Alignment = ParagraphAlignment.Center;
-                table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromPoint(120)).Format.Alignment = ParagraphAlignment.Center;
-                table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromPoint(80)).Format.Alignment = ParagraphAlignment.Center;
+                table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromPoint(50)).Format.Alignment = ParagraphAlignment.Center;
+                table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromPoint(120)).Format.Alignment = ParagraphAlignment.Center;
+                table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromPoint(80)).Format.Alignment = ParagraphAlignment.Center;
                 if (oFile.bHum == true)
-                    table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromPoint(80)).Format.Alignment = ParagraphAlignment.Center;
+                    table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromPoint(80)).Format.Alignment = ParagraphAlignment.Center;
 
 
 
                 Row row = table.AddRow();
                 // A heading row is repeated at the top of every page the table spans.
                 row.HeadingFormat = true;
-                row.Shading.Color = MigraDoc.DocumentObjectModel.Colors.LightGray;
+                row.Shading.Color = MigraDocCore.DocumentObjectModel.Colors.LightGray;
                 row.BottomPadding = 3;
                 row.TopPadding = 3;
 
@@ -436,14 +436,14 @@ namespace TermoLogger
 
                     if (ile++ % 2 == 0) 
                     {
-                        row.Shading.Color = MigraDoc.DocumentObjectModel.Colors.WhiteSmoke;
+                        row.Shading.Color = MigraDocCore.DocumentObjectModel.Colors.WhiteSmoke;
                     }
                 }
 
                 Paragraph paragraph2 = section.Footers.Primary.AddParagraph();
                 paragraph2.Format.Alignment = ParagraphAlignment.Left;
                 paragraph2.Format.Borders.Top.Width = 0.8;
-                paragraph2.Format.Borders.Top.Color = MigraDoc.DocumentObjectModel.Colors.Blue;
+                paragraph2.Format.Borders.Top.Color = MigraDocCore.DocumentObjectModel.Colors.Blue;
                 paragraph2.Format.Borders.Distance = 3;
                 paragraph2.Format.Font.Size = 9;
                 paragraph2.AddText(GenerateFooter());

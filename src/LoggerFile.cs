@@ -22,9 +22,9 @@ namespace TermoLogger
         public string sSerialNumber { get; }
         public DateTime oStartDateTime { get; }
         /// <summary>
-        /// Never assigned here, so it stays default(DateTime) unless set elsewhere.
+        /// The time of the last record held.
         /// </summary>
-        public DateTime oStopDateTime { get; }
+        public DateTime oStopDateTime { get { return oLogs.Count > 0 ? oLogs[oLogs.Count - 1].oDateTime : default(DateTime); } }
         public TimeSpan oTimeSpan { get; }
         public bool bHum { get; }
         public float? fAlarmMaxTemp { get; }

@@ -471,8 +471,7 @@ namespace TermoLogger
         }
 
         /// <summary>
-        /// Fills the view with generated data; the loop starts at 1, so iCount - 1 records are
-        /// made.
+        /// Fills the view with iCount generated records.
         /// </summary>
         public static void GenerateRandomData(int iCount)
         {
@@ -483,7 +482,7 @@ namespace TermoLogger
             Random rand = new Random();
             DateTime oTimeTemp = new DateTime(oFile.oStartDateTime.Ticks);
 
-            for (int i = 1; i < iCount; i++)
+            for (int i = 1; i <= iCount; i++)
             {
                 float fTemp = (float)rand.Next(-10, 500) / 10f;
                 float fHum = (float)rand.Next(500, 900) / 10f;

@@ -15,7 +15,7 @@ namespace TermoLogger
     static Translate()
     {      
       oXmlDocument = new XmlDocument();
-      oXmlDocument.LoadXml(TermoLogger.Properties.Resources.Lang);
+      oXmlDocument.LoadXml(ThermoLogger.Properties.Resources.Lang);
       oXmlDocument.SelectSingleNode("//records/record[@name='Plik']/PL");
     }
 

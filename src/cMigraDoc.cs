@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Drawing;
 using System.Windows.Forms;
 using System.Drawing;
 namespace TermoLogger
@@ -15,7 +15,7 @@ namespace TermoLogger
     static class cMigraDoc
     {
         public static Document oMigraDocDocument = null;
-        public static MigraDoc.Rendering.DocumentRenderer oDocRenderer = null;
+        public static MigraDocCore.Rendering.DocumentRenderer oDocRenderer = null;
         static FormWait oFormWait;
         static int lastPercentHack = -1;
         const int MAX_LINES = 4;
@@ -29,7 +29,7 @@ namespace TermoLogger
 
         public static void PrepareDocumentProgress(
             object sender,
-            MigraDoc.Rendering.DocumentRenderer.PrepareDocumentProgressEventArgs e)
+            MigraDocCore.Rendering.DocumentRenderer.PrepareDocumentProgressEventArgs e)
         {
             // Repaints only when the whole percent changes, so the wait window is not refreshed on
             // every progress step.
@@ -56,10 +56,10 @@ namespace TermoLogger
             oFormWait.Hide();
         }
 
-        public static MigraDoc.Rendering.DocumentRenderer Renderuj(Form oForm, MigraDoc.DocumentObjectModel.Document oMigraDocument)
+        public static MigraDocCore.Rendering.DocumentRenderer Renderuj(Form oForm, MigraDocCore.DocumentObjectModel.Document oMigraDocument)
         {
             ShowFormWait(oForm);
-            MigraDoc.Rendering.DocumentRenderer docRenderer = new MigraDoc.Rendering.DocumentRenderer(oMigraDocument);
+            MigraDocCore.Rendering.DocumentRenderer docRenderer = new MigraDocCore.Rendering.DocumentRenderer(oMigraDocument);
             docRenderer.PrepareDocumentProgress += PrepareDocumentProgress;
             docRenderer.PrepareDocument();
             CloseFormWait();
@@ -104,7 +104,6 @@ namespace TermoLogger
             PdfPage pdfPage = pdfDocument.AddPage();
             XGraphics oGraphics = XGraphics.FromPdfPage(pdfPage);
             oGraphics.MUH = PdfFontEncoding.Unicode;
-            oGraphics.MFEH = PdfFontEmbedding.Default;
             XFont font = new XFont("Arial", XUnit.FromPoint(10));
 
             XSize oSize = oGraphics.MeasureString(sHeader, font, XStringFormats.TopLeft);
@@ -114,7 +113,7 @@ namespace TermoLogger
 
             Table table = section.AddTable();
             table.Borders.Width = 0.4;
-            table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Gray;
+            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Gray;
 
             table.Format.Font.Size = 8;
             table.Rows.LeftIndent = Unit.FromCentimeter(2f);
@@ -182,7 +181,7 @@ namespace TermoLogger
                 // iRecordMin.
                 if (i % 2 == 0)
                 {
-                    oRow.Shading.Color = MigraDoc.DocumentObjectModel.Colors.WhiteSmoke;
+                    oRow.Shading.Color = MigraDocCore.DocumentObjectModel.Colors.WhiteSmoke;
                 }
             }
 
