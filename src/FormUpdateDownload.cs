@@ -59,7 +59,10 @@ namespace TermoLogger
             if ((e.Error == null) && string.Equals(GetMD5(TempFilePath), sMD5, StringComparison.OrdinalIgnoreCase))
                 DialogResult = DialogResult.OK;
             else
+            {
+                File.Delete(TempFilePath);
                 DialogResult = DialogResult.No;
+            }
             Close();
         }
 

@@ -67,6 +67,8 @@ namespace TermoLogger
       }
 
       e.Result = UpdateXml.Parse(UpdateXmlLocation, ApplicationID);
+      // No entry for this application (or an unreadable description) counts as no information.
+      e.Cancel = (e.Result == null);
     }
 
     private void bgWorker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
@@ -106,7 +108,7 @@ namespace TermoLogger
       {
         MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
           Tr("Proszę spróbować ponownie później."), 
-          "Wystąpił błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
+          Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;
       }
 
@@ -127,13 +129,13 @@ namespace TermoLogger
       {
         MessageBox.Show(Tr("Pobieranie aktualizacji zostało przerwane.") + "\n"
           + Tr("Program nie został zmieniony."), 
-          "Aktualizacja anulowana", MessageBoxButtons.OK, MessageBoxIcon.Information);
+          Tr("Aktualizacja anulowana"), MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
       else
       {
         MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
           Tr("Proszę spróbować ponownie później."), 
-          "Wystąpił błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
+          Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
     }
 

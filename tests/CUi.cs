@@ -36,6 +36,9 @@ namespace TermoLogger.Tests
 
         static void Start()
         {
+            // A known start: Polish, no update check at start.
+            cRejestr.Language = "PL";
+            cRejestr.bAutoUpdate = false;
             Environment.SetEnvironmentVariable("THERMOLOGGER_DEVICE", sDevice);
             File.Delete(sDevice);
             ManualResetEvent oReady = new ManualResetEvent(false);
@@ -51,6 +54,35 @@ namespace TermoLogger.Tests
             oThread.Start();
             Assert.True(oReady.WaitOne(60000), "MainForm did not open");
             oForm = oNew;
+        }
+
+        /// <summary>
+        /// Plugs in a fresh copy of the stand-in's sample logger, changed by oEdit, and waits
+        /// until the handshake is over and the status shows the connected logger.
+        /// </summary>
+        public static void Connect(Func<string, string> oEdit = null)
+        {
+            Unplug();
+            string sImage = File.ReadAllText(RepoPath("stubs/HidSharp/logger.txt"));
+            File.WriteAllText(sDevice, oEdit == null ? sImage : oEdit(sImage));
+            WaitFor(() => GM.bLoggerConnected && GM.eLoggerStatus == GM.E_LoggerStatus.LOGGER_CONNECTED_READ_CONFIG_1
+                && !Application.OpenForms.OfType<FormOdczyt>().Any(), "logger connected");
+        }
+
+        public static void Unplug()
+        {
+            File.Delete(sDevice);
+            WaitFor(() => !GM.bHIDPortOpen && !GM.bLoggerConnected, "logger unplugged");
+        }
+
+        /// <summary>
+        /// Rewrites the image in one step while the logger stays plugged in.
+        /// </summary>
+        public static void EditImage(Func<string, string> oEdit)
+        {
+            string sTemp = sDevice + ".new";
+            File.WriteAllText(sTemp, oEdit(File.ReadAllText(sDevice)));
+            File.Replace(sTemp, sDevice, null);
         }
 
         public static string RepoPath(string sPath)
@@ -83,7 +115,9 @@ namespace TermoLogger.Tests
 
         public static T Find<T>(string sName, Control oParent = null) where T : Control
         {
-            return (T)(oParent ?? Form).Controls.Find(sName, true).Single();
+            // A control on a hidden tab page is out of the tree: its designer field still holds it.
+            return (T)((oParent ?? Form).Controls.Find(sName, true).SingleOrDefault()
+                ?? Field<Control>(sName, oParent as Form ?? Form));
         }
 
         public static string Text(string sName)
@@ -125,7 +159,7 @@ namespace TermoLogger.Tests
             string sText = null;
             Dialog<Form>(oOpen, oBox =>
             {
-                sText = oBox.Text + "|" + typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBoxForm")
+                sText = oBox.Text + "|" + typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
                     .GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .GetValue(oBox);
                 oBox.Close();

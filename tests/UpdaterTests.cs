@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,15 +12,19 @@ namespace TermoLogger.Tests
     public class UpdaterTests
     {
         /// <summary>
-        /// Serves the files of stubs/updates on 127.0.0.1, like the update server does.
+        /// Serves the files of stubs/updates on 127.0.0.1, like the update server does; oEdit
+        /// changes the text of the description.
         /// </summary>
         class CUpdateServer : IDisposable
         {
             public readonly string sPrefix = "http://127.0.0.1:" + FreePort() + "/";
+            public string sXml => sPrefix + "pliki/TempLogger/TempLogger.xml";
             readonly HttpListener oListener = new HttpListener();
+            readonly Func<string, string> oEdit;
 
-            public CUpdateServer()
+            public CUpdateServer(Func<string, string> oEdit = null)
             {
+                this.oEdit = oEdit ?? (s => s);
                 oListener.Prefixes.Add(sPrefix);
                 oListener.Start();
                 new Thread(Serve) { IsBackground = true }.Start();
@@ -35,7 +40,8 @@ namespace TermoLogger.Tests
                         string sFile = CUi.RepoPath("stubs/updates" + oContext.Request.Url.AbsolutePath);
                         if (File.Exists(sFile))
                         {
-                            byte[] aData = File.ReadAllBytes(sFile);
+                            byte[] aData = sFile.EndsWith(".xml") ? Encoding.UTF8.GetBytes(oEdit(File.ReadAllText(sFile)))
+                                : File.ReadAllBytes(sFile);
                             oContext.Response.ContentLength64 = aData.Length;
                             oContext.Response.OutputStream.Write(aData, 0, aData.Length);
                         }
@@ -69,7 +75,7 @@ namespace TermoLogger.Tests
         {
             using (CUpdateServer oServer = new CUpdateServer())
             {
-                Uri oXml = new Uri(oServer.sPrefix + "pliki/TempLogger/TempLogger.xml");
+                Uri oXml = new Uri(oServer.sXml);
                 Assert.True(UpdateXml.ExistsOnServer(oXml));
 
                 UpdateXml oUpdate = UpdateXml.Parse(oXml, "LogSoft");
@@ -89,21 +95,90 @@ namespace TermoLogger.Tests
             {
                 // The url and MD5 come from the stand-in description, so this also checks that
                 // its MD5 matches its update file.
-                UpdateXml oUpdate = UpdateXml.Parse(new Uri(oServer.sPrefix + "pliki/TempLogger/TempLogger.xml"), "LogSoft");
+                UpdateXml oUpdate = UpdateXml.Parse(new Uri(oServer.sXml), "LogSoft");
 
-                using (FormUpdateDownload oForm = new FormUpdateDownload(oUpdate.Uri, oUpdate.MD5.ToUpper(), null))
-                {
-                    Assert.Equal(DialogResult.OK, oForm.ShowDialog());
-                    Assert.Equal(File.ReadAllBytes(CUi.RepoPath("stubs/updates/pliki/TempLogger/" + oUpdate.FileName)),
-                        File.ReadAllBytes(oForm.TempFilePath));
-                    File.Delete(oForm.TempFilePath);
-                }
+                var oGood = Download(oUpdate.Uri, oUpdate.MD5.ToUpper());
+                Assert.Equal(DialogResult.OK, oGood.eResult);
+                Assert.Equal(File.ReadAllBytes(CUi.RepoPath("stubs/updates/pliki/TempLogger/" + oUpdate.FileName)),
+                    File.ReadAllBytes(oGood.sFile));
+                File.Delete(oGood.sFile);
 
-                using (FormUpdateDownload oForm = new FormUpdateDownload(oUpdate.Uri, new string('0', 32), null))
+                var oBad = Download(oUpdate.Uri, new string('0', 32));
+                Assert.Equal(DialogResult.No, oBad.eResult);
+                Assert.False(File.Exists(oBad.sFile));
+            }
+        }
+
+        /// <summary>
+        /// Shows FormUpdateDownload on the UI thread, as the program does (a modal loop on another
+        /// thread upsets the shared window's later dialogs).
+        /// </summary>
+        static (DialogResult eResult, string sFile) Download(Uri oLocation, string sMD5)
+        {
+            return CUi.Ui(() =>
+            {
+                using (FormUpdateDownload oForm = new FormUpdateDownload(oLocation, sMD5, null))
                 {
-                    Assert.Equal(DialogResult.No, oForm.ShowDialog());
-                    File.Delete(oForm.TempFilePath);
+                    return (oForm.ShowDialog(), oForm.TempFilePath);
                 }
+            });
+        }
+
+        [Fact]
+        public void CheckWithoutAnEntryOrServerSaysThereIsNoInformation()
+        {
+            using (CUpdateServer oServer = new CUpdateServer(s => s.Replace("appId=\"LogSoft\"", "appId=\"InnyProgram\"")))
+            {
+                Assert.EndsWith("|Brak informacji o aktualizacji!", Check(oServer.sXml));
+            }
+            Assert.EndsWith("|Brak informacji o aktualizacji!", Check("http://127.0.0.1:" + FreePort() + "/TempLogger.xml"));
+        }
+
+        [Fact]
+        public void CheckOfTheSameVersionSaysItIsTheNewest()
+        {
+            string sVersion = typeof(MainForm).Assembly.GetName().Version.ToString(2);
+            using (CUpdateServer oServer = new CUpdateServer(s => s.Replace("<version>1.1</version>", "<version>" + sVersion + "</version>")))
+            {
+                Assert.EndsWith("|Masz już najnowszą wersję!", Check(oServer.sXml));
+            }
+        }
+
+        [Fact]
+        public void AutoUpdateMenuTogglesAndIsRemembered()
+        {
+            ToolStripMenuItem oItem = CUi.Field<ToolStripMenuItem>("AutoUpdatetoolStripMenuItem");
+            bool bBefore = CUi.Ui(() => oItem.Checked);
+            CUi.Ui(() => oItem.PerformClick());
+            try
+            {
+                Assert.Equal(!bBefore, CUi.Ui(() => oItem.Checked));
+                Assert.Equal(!bBefore, cRejestr.bAutoUpdate);
+            }
+            finally
+            {
+                CUi.Ui(() => oItem.PerformClick());
+            }
+            Assert.Equal(bBefore, CUi.Ui(() => oItem.Checked));
+            Assert.Equal(bBefore, cRejestr.bAutoUpdate);
+        }
+
+        /// <summary>
+        /// Pomoc → Sprawdź dostępne aktualizacje against the description at sXml; returns the
+        /// message box's "caption|text".
+        /// </summary>
+        static string Check(string sXml)
+        {
+            Updater oUpdater = CUi.Field<Updater>("oUpdater");
+            Uri oFixed = oUpdater.UpdateXmlLocation;
+            oUpdater.UpdateXmlLocation = new Uri(sXml);
+            try
+            {
+                return CUi.MessageBoxText(() => CUi.Field<ToolStripMenuItem>("UpgradeToolStripMenuItem").PerformClick());
+            }
+            finally
+            {
+                oUpdater.UpdateXmlLocation = oFixed;
             }
         }
     }
