@@ -82,29 +82,29 @@ namespace TermoLogger
         /// </summary>
         private void FormClosed2(object sender, FormClosedEventArgs e)
         {
-            // Zapis do rejestru
+            // Zapis do rejestru; bool as text, because Mono's registry refuses a bool of kind String
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\ZallaNo"))
             {
-                key.SetValue("FilePdf", radioButtonFilePdf.Checked, RegistryValueKind.String);
-                key.SetValue("Filetxt", radioButtonFileTxt.Checked, RegistryValueKind.String);
-                key.SetValue("FileName", checkBoxFileName.Checked, RegistryValueKind.String);
-                key.SetValue("FileSerial", checkBoxFileSerial.Checked, RegistryValueKind.String);
-                key.SetValue("FileDate", checkBoxFileDate.Checked, RegistryValueKind.String);
-                key.SetValue("UserName", checkBoxUserName.Checked, RegistryValueKind.String);
+                key.SetValue("FilePdf", radioButtonFilePdf.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Filetxt", radioButtonFileTxt.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileName", checkBoxFileName.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileSerial", checkBoxFileSerial.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileDate", checkBoxFileDate.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("UserName", checkBoxUserName.Checked.ToString(), RegistryValueKind.String);
 
-                key.SetValue("bHeader", checkBoxHeader.Checked, RegistryValueKind.String);
+                key.SetValue("bHeader", checkBoxHeader.Checked.ToString(), RegistryValueKind.String);
                 // The text box itself is truncated here, so only what the user could see in the
                 // four-line box is stored.
                 RemoveLines(textBoxHeader, MAX_LINES);  // Nie zapisuje nadmiarowych linii
                 
                 key.SetValue("Header", textBoxHeader.Text, RegistryValueKind.String);
-                key.SetValue("Name", checkBoxName.Checked, RegistryValueKind.String);
-                key.SetValue("Serial", checkBoxSerial.Checked, RegistryValueKind.String);
-                key.SetValue("Date", checkBoxDate.Checked, RegistryValueKind.String);
-                key.SetValue("Period", checkBoxPeriod.Checked, RegistryValueKind.String);
-                key.SetValue("SaveDate", checkBoxSaveDate.Checked, RegistryValueKind.String);
+                key.SetValue("Name", checkBoxName.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Serial", checkBoxSerial.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Date", checkBoxDate.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Period", checkBoxPeriod.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("SaveDate", checkBoxSaveDate.Checked.ToString(), RegistryValueKind.String);
 
-                key.SetValue("bFooter", checkBoxFooter.Checked, RegistryValueKind.String);
+                key.SetValue("bFooter", checkBoxFooter.Checked.ToString(), RegistryValueKind.String);
                 RemoveLines(textBoxFooter, MAX_LINES); // Nie zapisuje nadmiarowych linii
                 key.SetValue("Footer", textBoxFooter.Text, RegistryValueKind.String);
             }
@@ -414,7 +414,7 @@ namespace TermoLogger
                 row.BottomPadding = 3;
                 row.TopPadding = 3;
 
-                row.Cells[0].AddParagraph("Lp.");
+                row.Cells[0].AddParagraph(Tr("Lp."));
                 row.Cells[1].AddParagraph(Tr("Data"));
                 row.Cells[2].AddParagraph(Tr("Temperatura"));
                 
@@ -461,7 +461,7 @@ namespace TermoLogger
                 size = gfx.MeasureString(GenerateFooter(), new XFont("Arial", XUnit.FromPoint(10)), XStringFormats.TopLeft);
                 section.PageSetup.BottomMargin = size.Height + 59;
 
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(false);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);  // Unicode: WinAnsi would drop ż, ś, ć
                 renderer.Document = document;
                 renderer.RenderDocument();
                 renderer.PdfDocument.Save(sPath);

@@ -145,6 +145,7 @@ namespace TermoLogger
 
                 oDataGridViewData.AutoGenerateColumns = false;
                 oDataGridViewData.DataSource = oFile.oBindingSource;
+                oDataGridViewData.Columns["Wilgotność"].Visible = oFile.bHum;
 
                 // The device read pointer is set to record 1 and read back; ReadLogsOk checks that
                 // read-back value is 1 before accepting the first reply.
@@ -497,6 +498,7 @@ namespace TermoLogger
 
             oDataGridViewData.AutoGenerateColumns = false;
             oDataGridViewData.DataSource = oFile.oBindingSource;
+            oDataGridViewData.Columns["Wilgotność"].Visible = oFile.bHum;
             oFile.oBindingSource.ResetBindings(false);
 
             RefreshStatus();

@@ -206,6 +206,10 @@ namespace TermoLogger
             // one. Translate.eLang must be updated only after them.
             Translate.TranslateControl(this, eLang, Translate.eLang);
             Translate.TranslateControl(menuStrip1, eLang, Translate.eLang);
+            // The hidden tabs are out of the window's controls, so they are translated on their own.
+            foreach (TabPage oTab in new[] { tabPageLogs, tabPageCorrection })
+                if (!tabPages.TabPages.Contains(oTab))
+                    Translate.TranslateControl(oTab, eLang, Translate.eLang);
             Translate.eLang = eLang;
 
             switch (Translate.eLang)

@@ -20,7 +20,7 @@ namespace TermoLogger
         static int lastPercentHack = -1;
         const int MAX_LINES = 4;
 
-        const string sWaitText = "Czekaj. Trwa przetwarza nie danych";
+        const string sWaitText = "Czekaj. Trwa przetwarzanie danych";
 
         static cMigraDoc()
         {
@@ -141,7 +141,7 @@ namespace TermoLogger
             oRow.BottomPadding = 3;
             oRow.TopPadding = 3;
             
-            oRow.Cells[0].AddParagraph("Lp.");
+            oRow.Cells[0].AddParagraph(Tr("Lp."));
             oRow.Cells[1].AddParagraph(Tr("Data"));
             oRow.Cells[2].AddParagraph(Tr("Temperatura"));
             if (oLoggerFile.bHum == true)

@@ -31,6 +31,8 @@ namespace TermoLogger.Tests
 
         static void RunStart()
         {
+            // The environment belongs to the whole process: the shared window's logger comes back after.
+            string sDevice = Environment.GetEnvironmentVariable("THERMOLOGGER_DEVICE");
             Environment.SetEnvironmentVariable("THERMOLOGGER_DEVICE", Path.Combine(Path.GetTempPath(), "no-logger-here.txt"));
             string sResult = "";
             Thread oThread = new Thread(() =>
@@ -66,6 +68,7 @@ namespace TermoLogger.Tests
             oThread.SetApartmentState(ApartmentState.STA);
             oThread.Start();
             oThread.Join(60000);
+            Environment.SetEnvironmentVariable("THERMOLOGGER_DEVICE", sDevice);
             AppDomain.CurrentDomain.SetData("result", sResult);
         }
     }
