@@ -85,6 +85,24 @@ namespace TermoLogger.Tests
             File.Replace(sTemp, sDevice, null);
         }
 
+        /// <summary>
+        /// Runs oRun in a fresh application domain, a start with statics of its own, and returns
+        /// what it left there as "result".
+        /// </summary>
+        public static string InFreshDomain(CrossAppDomainDelegate oRun)
+        {
+            AppDomain oDomain = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                oDomain.DoCallBack(oRun);
+                return (string)oDomain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(oDomain);
+            }
+        }
+
         public static string RepoPath(string sPath)
         {
             string sDir = AppDomain.CurrentDomain.BaseDirectory;

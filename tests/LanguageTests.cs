@@ -64,17 +64,7 @@ namespace TermoLogger.Tests
             {
                 Choose("angielskiToolStripMenuItem");
 
-                AppDomain oDomain = AppDomain.CreateDomain("language", null, AppDomain.CurrentDomain.SetupInformation);
-                try
-                {
-                    oDomain.DoCallBack(RunStart);
-                    Assert.Equal("File|Measurements|USB interface not connected|True",
-                        (string)oDomain.GetData("result"));
-                }
-                finally
-                {
-                    AppDomain.Unload(oDomain);
-                }
+                Assert.Equal("File|Measurements|USB interface not connected|True", CUi.InFreshDomain(RunStart));
             }
             finally
             {

@@ -16,17 +16,7 @@ namespace TermoLogger.Tests
         [Fact]
         public void StartShowsTitleStatusAboutAndClosesFromTheMenu()
         {
-            AppDomain oDomain = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                oDomain.DoCallBack(RunStart);
-                Assert.Equal("ThermoLogger v1.0|Interfejs USB nie jest podłączony|ThermoLogger|True",
-                    (string)oDomain.GetData("result"));
-            }
-            finally
-            {
-                AppDomain.Unload(oDomain);
-            }
+            Assert.Equal("ThermoLogger v1.0|Interfejs USB nie jest podłączony|ThermoLogger|True", CUi.InFreshDomain(RunStart));
         }
 
         static void RunStart()
