@@ -58,7 +58,7 @@ namespace TermoLogger
                 oTextBox.Text = oPar.ToString();
 
             if (oButton != null)
-                oButton.Enabled = !oPar.bEditionLock;
+                oButton.Enabled = oPar.bValueOk && !oPar.bEditionLock;
 
             OnOff(GM.bLoggerConnected);
             ShowValue();

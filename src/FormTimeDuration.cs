@@ -30,10 +30,21 @@ namespace TermoLogger
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            oTimeSpan = new TimeSpan((int)numericUpDownDays.Value, (int)numericUpDownHours.Value,
-                (int)numericUpDownMinutes.Value, (int)numericUpDownSeconds.Value);
+            oTimeSpan = new TimeSpan(FieldValue(numericUpDownDays), FieldValue(numericUpDownHours),
+                FieldValue(numericUpDownMinutes), FieldValue(numericUpDownSeconds));
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+
+        // Under Mono a field can show a typed number that its Value has not taken, so the number
+        // is read from what the field shows, kept within the field's range as the field keeps it.
+        private static int FieldValue(NumericUpDown oField)
+        {
+            decimal dValue;
+            if (!Decimal.TryParse(oField.Text, out dValue))
+                return (int)oField.Value;
+            return (int)Math.Min(Math.Max(dValue, oField.Minimum), oField.Maximum);
         }
 
 

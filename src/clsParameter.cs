@@ -974,7 +974,7 @@ namespace TermoLogger
 
         public override void ChangeParameter()
         {
-            FormConvertable oForm = new FormConvertable("Wilgotność. Dolny próg", -500, 500, fHum);
+            FormConvertable oForm = new FormConvertable("Wilgotność. Dolny próg", 0, 100, fHum);
             if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum)
             {
                 // The temperature value from the last read is resent with the new humidity,

@@ -143,8 +143,13 @@ namespace TermoLogger.Tests
             CUi.WaitFor(() => CUi.Find<RadioButton>("radioButton5").Checked, "wrap-around");
             Change<FormDateTime>("tabPageRejestracja", "buttonStartLogTime", f => CUi.Find<DateTimePicker>("dateTimePickerDate", f).Value = new DateTime(2031, 5, 6, 7, 8, 9));
             WaitForText("textBoxStartLogTime", DateAndTime(new DateTime(2031, 5, 6, 7, 8, 9)));
-            Change<FormTimeDuration>("tabPageRejestracja", "buttonWriteFreq", f => CUi.Find<NumericUpDown>("numericUpDownMinutes", f).Value = 5);
-            WaitForText("textBoxWriteFreq", "0d : 0h : 5m : 0s ");
+            // A digit typed into a field shows in its Text before its Value takes it.
+            Change<FormTimeDuration>("tabPageRejestracja", "buttonWriteFreq", f =>
+            {
+                CUi.Find<NumericUpDown>("numericUpDownMinutes", f).Value = 5;
+                CUi.Find<NumericUpDown>("numericUpDownDays", f).Text = "1";
+            });
+            WaitForText("textBoxWriteFreq", "1d : 0h : 5m : 0s ");
 
             CtrlShiftS();
             try
@@ -165,14 +170,45 @@ namespace TermoLogger.Tests
         {
             CUi.Connect();
             ShowTab("tabPagePomiary");
-            FormConvertable oDialog = CUi.Dialog<FormConvertable>(() => CUi.Find<Button>("buttonTempMax2").PerformClick(), f => Value(f, "250"));
+            foreach (var oCase in new[] { new { sButton = "buttonTempMax2", sValue = "250", sTextBox = "textBoxTempMax2", fOld = 28.0 },
+                new { sButton = "buttonHumMin2", sValue = "-5", sTextBox = "textBoxHumMin2", fOld = 30.0 },
+                new { sButton = "buttonHumMin2", sValue = "450", sTextBox = "textBoxHumMin2", fOld = 30.0 } })
+            {
+                FormConvertable oDialog = CUi.Dialog<FormConvertable>(() => CUi.Find<Button>(oCase.sButton).PerformClick(), f => Value(f, oCase.sValue));
 
-            string sMessage = CUi.MessageBoxText(() => CUi.Click("buttonOK", oDialog));
+                string sMessage = CUi.MessageBoxText(() => CUi.Click("buttonOK", oDialog));
 
-            Assert.Contains("Nieprawidłowa wartość", sMessage);
-            Assert.True(CUi.Ui(() => oDialog.Visible));
-            CUi.Ui(() => CUi.Click("buttonCancel", oDialog));
-            Assert.Equal(Number(28), CUi.Text("textBoxTempMax2"));
+                Assert.Contains("Nieprawidłowa wartość", sMessage);
+                Assert.True(CUi.Ui(() => oDialog.Visible));
+                CUi.Ui(() => CUi.Click("buttonCancel", oDialog));
+                Assert.Equal(Number(oCase.fOld), CUi.Text(oCase.sTextBox));
+            }
+        }
+
+        [Fact]
+        public void EditButtonIsDisabledUntilTheChangedValueIsReadBack()
+        {
+            CUi.Connect();
+            ShowTab("tabPagePomiary");
+            Button oButton = CUi.Ui(() => CUi.Find<Button>("buttonTempMax2"));
+            bool? bEnabledAfterChange = null;
+
+            // The change and the look at the button run in one step of the UI thread, before the
+            // read-back can refresh the button.
+            CUi.Dialog<FormConvertable>(() =>
+            {
+                oButton.PerformClick();
+                bEnabledAfterChange = oButton.Enabled;
+            }, f =>
+            {
+                Value(f, "29");
+                CUi.Click("buttonOK", f);
+            });
+
+            CUi.WaitFor(() => bEnabledAfterChange != null, "the change");
+            Assert.False(bEnabledAfterChange.Value);
+            CUi.WaitFor(() => oButton.Enabled, "button enabled after the read-back");
+            Assert.Equal(Number(29), CUi.Text("textBoxTempMax2"));
         }
 
         [Fact]
