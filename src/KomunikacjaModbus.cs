@@ -87,8 +87,11 @@ namespace TermoLogger
                     if (oRamka == null) // it means that port is not running
                     {
                         // When idle, TryOpen is used as a device presence probe; failing to open
-                        // means the device is gone and the port is closed.
-                        if (IsPortOpen() && !oHidDevice.TryOpen(out oHidStream)) PortClose();
+                        // means the device is gone and the port is closed. The probe's own stream
+                        // is closed again, so the open port keeps its stream.
+                        HidStream oProbeStream = null;
+                        if (IsPortOpen() && !oHidDevice.TryOpen(out oProbeStream)) PortClose();
+                        if (oProbeStream != null) oProbeStream.Close();
                         Thread.Sleep(5);
                         break;
                     }

@@ -185,8 +185,8 @@ namespace TermoLogger
         }
 
         /// <summary>
-        /// Stopping reuses the error path, so it only has an effect during START_READ_LOGS or
-        /// READ_LOGS_OK.
+        /// Stopping reuses the error path, so it only has an effect during START_READ_LOGS,
+        /// READ_LOGS_OK or START_RESUME_READ_LOGS.
         /// </summary>
         public static void StopReadLogs()
         {            
@@ -265,7 +265,7 @@ namespace TermoLogger
         public static void ReadLogsError()
         {
             // Errors are recorded only while reading; in other states the status stays as it is.
-            if (eStatus == E_Status.START_READ_LOGS || eStatus == E_Status.READ_LOGS_OK)
+            if (eStatus == E_Status.START_READ_LOGS || eStatus == E_Status.READ_LOGS_OK || eStatus == E_Status.START_RESUME_READ_LOGS)
             {
                 eStatus = E_Status.ERROR;
                 RefreshStatus();
@@ -478,7 +478,7 @@ namespace TermoLogger
         {
             oFile = new LoggerFile("Nazwa Loggera","Typ", "1234",
                 DateTime.Now, new TimeSpan(0, 0, 10),
-                50f, -10f, true, 3f, 90f);
+                50f, -10f, true, 90f, 3f);
 
             Random rand = new Random();
             DateTime oTimeTemp = new DateTime(oFile.oStartDateTime.Ticks);

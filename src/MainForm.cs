@@ -74,6 +74,7 @@ namespace TermoLogger
             form.oFile = LogsManager.oFile;
 
             form.ShowDialog();
+            form.Dispose();
         }
 
         public MainForm()
@@ -198,6 +199,7 @@ namespace TermoLogger
         {
             FormAbout oForm = new FormAbout();
             oForm.ShowDialog(this);
+            oForm.Dispose();
         }
 
         private void ChangeLanguage(Translate.eLanguages eLang)

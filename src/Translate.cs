@@ -40,6 +40,9 @@ namespace TermoLogger
       if (oNode != null)
         return oNode.InnerText;
 
+      if (sTekst == "")
+        return sTekst;
+
       char cLara = sTekst[0];
       if (Char.IsLower(cLara))
       {
@@ -50,7 +53,7 @@ namespace TermoLogger
         sSciezka = "//records/record[" + sLangFrom + "=" + XPathLiteral(sWyraz) + " and not(@name)] /" + sLangTo;
         oNode = oXmlDocument.SelectSingleNode(sSciezka);
         if (oNode != null)
-          return oNode.InnerText.ToLower();
+          return Char.ToLower(oNode.InnerText[0]) + oNode.InnerText.Remove(0, 1);
       }
 
       if (Char.IsUpper(cLara))
@@ -233,7 +236,7 @@ namespace TermoLogger
       ContextMenuStrip oContextMenu = oObject as ContextMenuStrip;
       if (oContextMenu != null)
       {
-        foreach (ToolStripMenuItem ToolMenu in oContextMenu.Items)
+        foreach (ToolStripItem ToolMenu in oContextMenu.Items)
           TranslateControl(ToolMenu, eLangTo, eLangFrom);
         return;
       }
@@ -241,7 +244,7 @@ namespace TermoLogger
       MenuStrip oMenuStrip = oObject as MenuStrip;
       if (oMenuStrip != null)
       {
-        foreach (ToolStripMenuItem ToolMenu in oMenuStrip.Items)
+        foreach (ToolStripItem ToolMenu in oMenuStrip.Items)
           TranslateControl(ToolMenu, eLangTo, eLangFrom);
         return;
       }
@@ -250,7 +253,7 @@ namespace TermoLogger
       if (oToolStripMenuItem != null)
       {                    
         oToolStripMenuItem.Text = TranslateText(oToolStripMenuItem.Text, eLangTo, eLangFrom);
-        foreach (ToolStripMenuItem ToolMenu in oToolStripMenuItem.DropDown.Items)
+        foreach (ToolStripItem ToolMenu in oToolStripMenuItem.DropDown.Items)
           TranslateControl(ToolMenu, eLangTo, eLangFrom);
         return;
       }

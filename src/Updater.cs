@@ -36,7 +36,7 @@ namespace TermoLogger
       ApplicationID        = "LogSoft";
       ApplicationAssembly  = Assembly.GetExecutingAssembly();
       ApplicationIcon      = oMainForm.Icon;
-      UpdateXmlLocation    = new Uri("http://updates.example/pliki/TempLogger/TempLogger.xml");
+      UpdateXmlLocation    = new Uri("https://updates.example/pliki/TempLogger/TempLogger.xml");
       
       bgWorker = new BackgroundWorker();
       bgWorker.DoWork += bgWorker_DoWork;
@@ -92,7 +92,13 @@ namespace TermoLogger
         else if (bSilent == false)
             MessageBox.Show(Tr("Brak informacji o aktualizacji!"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);      
       }
-      catch (Exception) { }
+      catch (Exception)
+      {
+        if (bSilent == false)
+          MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
+            Tr("Proszę spróbować ponownie później."),
+            Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+      }
       finally
       {
         GM.bAktualizacja = false;

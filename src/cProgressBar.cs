@@ -89,12 +89,12 @@ namespace TermoLogger
       if (GM.bHIDPortOpen == false)
         return;
 
-      Pen oPenOk = new Pen(Color.Brown);
+      Pen oPenOk = Pens.Brown;
 
-      Brush oBrushOk = new SolidBrush(Color.Green);
-      Brush oBrushError = new SolidBrush(Color.Red);
-      Brush oBrushLogs = new SolidBrush(Color.Yellow);
-      Brush oBrushOther = new SolidBrush(Color.White);
+      Brush oBrushOk = Brushes.Green;
+      Brush oBrushError = Brushes.Red;
+      Brush oBrushLogs = Brushes.Yellow;
+      Brush oBrushOther = Brushes.White;
 
       int iRectY = (oRectArea.Height - iRectHeight) / 2; 
       Rectangle oRect = new Rectangle(0, iRectY, iRectWidth, iRectHeight);

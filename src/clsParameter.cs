@@ -554,8 +554,8 @@ namespace TermoLogger
 
         public override void ChangeParameter()
         {
-            FormDateTime oForm = new FormDateTime(this.sName, oDateTime.Value);
-            if (oForm.ShowDialog() != DialogResult.OK || oDateTime.Value.CompareTo(oForm.oDateTime) == 0)
+            FormDateTime oForm = new FormDateTime(this.sName, oDateTime.GetValueOrDefault(DateTime.Now));
+            if (oForm.ShowDialog() != DialogResult.OK || oDateTime == null || oDateTime.Value.CompareTo(oForm.oDateTime) == 0)
                 return;
 
             oDateTime = oForm.oDateTime;
@@ -621,7 +621,7 @@ namespace TermoLogger
 
         public override void ChangeParameter()
         {
-            var oForm = new FormTimeDuration(sName, oTimeSpan.Value);
+            var oForm = new FormTimeDuration(sName, oTimeSpan.GetValueOrDefault());
             if (oForm.ShowDialog() != DialogResult.OK || oTimeSpan == null || oTimeSpan.Value.CompareTo(oForm.oTimeSpan) == 0)
                 return;
 
@@ -936,11 +936,11 @@ namespace TermoLogger
         {
             FormConvertable oForm = new FormConvertable("Temperatura. Dolny próg", -99, 200, fTemp);
 
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && r != null)
             {
                 // Temperature and humidity thresholds share one register pair, so the humidity
-                // value from the last read is resent unchanged. r must have been read for this to
-                // work.
+                // value from the last read is resent unchanged; nothing is written until r has been
+                // read.
                 WriteToPLC(oForm.fValue, r.Value);
             }
         }
@@ -975,7 +975,7 @@ namespace TermoLogger
         public override void ChangeParameter()
         {
             FormConvertable oForm = new FormConvertable("Wilgotność. Dolny próg", 0, 100, fHum);
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && q != null)
             {
                 // The temperature value from the last read is resent with the new humidity,
                 // because both live in one register pair.
@@ -1010,7 +1010,7 @@ namespace TermoLogger
         {
             FormConvertable oForm = new FormConvertable("Temperatura. Górny próg", -99, 200, fTemp);
 
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && r != null)
             {
                 WriteToPLC(oForm.fValue, r.Value);
             }
@@ -1045,7 +1045,7 @@ namespace TermoLogger
         public override void ChangeParameter()
         {
             FormConvertable oForm = new FormConvertable("Wilgotność. Górny próg", 0, 100, fHum);
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && q != null)
             {
                 WriteToPLC(q.Value, oForm.fValue);
             }

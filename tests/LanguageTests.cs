@@ -19,6 +19,9 @@ namespace TermoLogger.Tests
         public void EnglishTurnsTheWindowToEnglishAndPolishTurnsItBack()
         {
             CUi.Connect();
+            // A separator heads the Plik menu; the items after it are translated all the same.
+            ToolStripSeparator oSeparator = new ToolStripSeparator();
+            CUi.Ui(() => CUi.Field<ToolStripMenuItem>("toolStripMenuPlik").DropDownItems.Insert(0, oSeparator));
             try
             {
                 List<string> oPolish = CUi.Ui(() => Texts(CUi.Form));
@@ -51,6 +54,7 @@ namespace TermoLogger.Tests
             finally
             {
                 Choose("polskiToolStripMenuItem");
+                CUi.Ui(() => CUi.Field<ToolStripMenuItem>("toolStripMenuPlik").DropDownItems.Remove(oSeparator));
             }
         }
 

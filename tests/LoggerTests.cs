@@ -165,6 +165,46 @@ namespace TermoLogger.Tests
             }
         }
 
+        /// <summary>
+        /// An editor reached while its setting is not known (here, unplugged) opens, takes OK and
+        /// writes nothing.
+        /// </summary>
+        [Fact]
+        public void EditorOfASettingNotReadWritesNothing()
+        {
+            CUi.Unplug();
+            foreach (var oCase in new[] { new { oPar = (CModbusBasePar)CParManager.oParClockDateTime, sDialog = "FormDateTime" },
+                new { oPar = (CModbusBasePar)CParManager.oParWriteFrequency, sDialog = "FormTimeDuration" },
+                new { oPar = (CModbusBasePar)CParManager.oParMinTemp, sDialog = "FormConvertable" },
+                new { oPar = (CModbusBasePar)CParManager.oParMinHum, sDialog = "FormConvertable" } })
+            {
+                cModbusFrame[] oSent = cModbusSender.GetList();
+                Exception oError = null;
+                bool bDone = false;
+                CUi.Dialog<Form>(() =>
+                {
+                    try
+                    {
+                        oCase.oPar.ChangeParameter();
+                    }
+                    catch (Exception ex)
+                    {
+                        oError = ex;
+                    }
+                    bDone = true;
+                }, f =>
+                {
+                    if (f is FormConvertable)
+                        Value((FormConvertable)f, "10");
+                    CUi.Click("buttonOK", f);
+                }, oCase.sDialog);
+
+                CUi.WaitFor(() => bDone, oCase.sDialog + " closed");
+                Assert.Null(oError);
+                Assert.DoesNotContain(cModbusSender.GetList().Except(oSent), f => f.cFunction == 0x10);
+            }
+        }
+
         [Fact]
         public void ValueOutOfTheDialogsRangeIsRefused()
         {

@@ -144,6 +144,29 @@ namespace TermoLogger.Tests
             }
         }
 
+        /// <summary>
+        /// "Tak" downloads the update; with no cmd.exe on the PATH the replacing step can't start,
+        /// and the program stays open and says so.
+        /// </summary>
+        [Fact]
+        public void UpdateWhoseReplacingStepCannotStartSaysSo()
+        {
+            string sPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Path.GetTempPath(), "no-cmd-here"));
+            try
+            {
+                using (CUpdateServer oServer = new CUpdateServer())
+                {
+                    Assert.Equal("Wystąpił błąd|Wystąpił problem podczas pobierania aktualizacji.\nProszę spróbować ponownie później.",
+                        Check(oServer.sXml, f => CUi.Click("buttonYes", f)));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", sPath);
+            }
+        }
+
         [Fact]
         public void AutoUpdateMenuTogglesAndIsRemembered()
         {
@@ -164,17 +187,25 @@ namespace TermoLogger.Tests
         }
 
         /// <summary>
-        /// Pomoc → Sprawdź dostępne aktualizacje against the description at sXml; returns the
-        /// message box's "caption|text".
+        /// Pomoc → Sprawdź dostępne aktualizacje against the description at sXml, with oAccept
+        /// answering the offer of a newer version; returns the message box's "caption|text". The
+        /// program's own description is reached over https.
         /// </summary>
-        static string Check(string sXml)
+        static string Check(string sXml, Action<FormUpdateAccept> oAccept = null)
         {
             Updater oUpdater = CUi.Field<Updater>("oUpdater");
             Uri oFixed = oUpdater.UpdateXmlLocation;
+            Assert.Equal(Uri.UriSchemeHttps, oFixed.Scheme);
             oUpdater.UpdateXmlLocation = new Uri(sXml);
             try
             {
-                return CUi.MessageBoxText(() => CUi.Field<ToolStripMenuItem>("UpgradeToolStripMenuItem").PerformClick());
+                Action oOpen = () => CUi.Field<ToolStripMenuItem>("UpgradeToolStripMenuItem").PerformClick();
+                if (oAccept != null)
+                {
+                    CUi.Dialog(oOpen, oAccept);
+                    oOpen = () => { };
+                }
+                return CUi.MessageBoxText(oOpen);
             }
             finally
             {
