@@ -43,16 +43,26 @@ namespace TermoLogger.Tests
             File.Delete(sDevice);
             ManualResetEvent oReady = new ManualResetEvent(false);
             MainForm oNew = null;
+            Exception oError = null;
             Thread oThread = new Thread(() =>
             {
-                oNew = new MainForm();
-                oNew.Shown += (s, e) => oReady.Set();
-                Application.Run(oNew);
+                try
+                {
+                    oNew = new MainForm();
+                    oNew.Shown += (s, e) => oReady.Set();
+                    Application.Run(oNew);
+                }
+                catch (Exception oException) when (!oReady.WaitOne(0))
+                {
+                    // A start that throws fails here with its own message, not after the wait.
+                    oError = oException;
+                    oReady.Set();
+                }
             });
             oThread.SetApartmentState(ApartmentState.STA);
             oThread.IsBackground = true;
             oThread.Start();
-            Assert.True(oReady.WaitOne(60000), "MainForm did not open");
+            Assert.True(oReady.WaitOne(60000) && oError == null, "MainForm did not open " + oError);
             oForm = oNew;
         }
 
