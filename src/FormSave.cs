@@ -80,7 +80,7 @@ namespace TermoLogger
         /// Runs on every close, including Cancel and the Close() after a successful save, so the
         /// last choices are always persisted.
         /// </summary>
-        private void FormClosed2(object sender, FormClosedEventArgs e)
+        private void FormSave_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Zapis do rejestru; bool as text, because Mono's registry refuses a bool of kind String
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\ZallaNo"))
@@ -186,9 +186,9 @@ namespace TermoLogger
             FileNameChck = FileNameChck.Trim();
             char[] InvalidPathChars = System.IO.Path.GetInvalidFileNameChars();
 
-            int GetIndexOfchars = FileNameChck.LastIndexOfAny(InvalidPathChars);
+            int iCharIndex = FileNameChck.LastIndexOfAny(InvalidPathChars);
             
-            if (GetIndexOfchars > -1)
+            if (iCharIndex > -1)
             {
                 result = MessageBox.Show(
                     this,
@@ -201,16 +201,16 @@ namespace TermoLogger
 
             if (result == DialogResult.Yes)
             {
-                foreach(char cod in InvalidPathChars)
+                foreach(char cInvalid in InvalidPathChars)
                 {
-                    GetIndexOfchars = FileNameChck.IndexOf(cod);
+                    iCharIndex = FileNameChck.IndexOf(cInvalid);
                 
                     // IndexOf finds only the first occurrence, so the loop repeats until every
                     // copy of that character is gone.
-                    while (GetIndexOfchars > -1)
+                    while (iCharIndex > -1)
                     {
-                        FileNameChck = FileNameChck.Remove(GetIndexOfchars, 1);
-                        GetIndexOfchars = FileNameChck.IndexOf(cod);
+                        FileNameChck = FileNameChck.Remove(iCharIndex, 1);
+                        iCharIndex = FileNameChck.IndexOf(cInvalid);
                     }
                 }
                 sNazwapliku = FileNameChck;
@@ -236,7 +236,7 @@ namespace TermoLogger
                 else
                     GenerateTxt(sfd.FileName);
 
-                // Closing here triggers FormClosed2, which stores the settings. After a cancelled
+                // Closing here triggers FormSave_FormClosed, which stores the settings. After a cancelled
                 // save dialog the form stays open.
                 Close();
             }
@@ -834,7 +834,7 @@ namespace TermoLogger
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Zapisz do pliku";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormClosed2);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSave_FormClosed);
             this.Load += new System.EventHandler(this.FormSave_Load);
             this.groupBoxExName.ResumeLayout(false);
             this.groupBoxExName.PerformLayout();

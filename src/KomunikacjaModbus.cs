@@ -13,7 +13,7 @@ namespace TermoLogger
     {
         private Thread oThread;
 
-        private bool Terminated;
+        private bool bRunning;
         private HidDeviceLoader oHidLoader;
         private HidDevice oHidDevice;
         private HidStream oHidStream;
@@ -43,14 +43,13 @@ namespace TermoLogger
         }
 
         /// <summary>
-        /// Loops while Terminated is true; the flag is inverted, so Start sets it and Close clears
-        /// it.
+        /// Loops while bRunning is true; Start sets it and Close clears it.
         /// </summary>
         private void Execute()
         {
             // główna metoda wątku który realizuje komunikację
 
-            while (Terminated)
+            while (bRunning)
             {
                 try
                 {
@@ -311,13 +310,13 @@ namespace TermoLogger
 
         public void Start()
         {
-            Terminated = true;
+            bRunning = true;
             oThread.Start();
         }
 
         public void Close()
         {
-            Terminated = false;
+            bRunning = false;
             // Blocks until the worker leaves its loop; that can take one read timeout (900 ms) or
             // more.
             oThread.Join();

@@ -43,10 +43,10 @@ namespace TermoLogger
       if (sTekst == "")
         return sTekst;
 
-      char cLara = sTekst[0];
-      if (Char.IsLower(cLara))
+      char cLitera = sTekst[0];
+      if (Char.IsLower(cLitera))
       {
-        char cWielka = Char.ToUpper(cLara);
+        char cWielka = Char.ToUpper(cLitera);
         string sWyraz = sTekst.Remove(0, 1);
         sWyraz = cWielka + sWyraz;
 
@@ -56,9 +56,9 @@ namespace TermoLogger
           return Char.ToLower(oNode.InnerText[0]) + oNode.InnerText.Remove(0, 1);
       }
 
-      if (Char.IsUpper(cLara))
+      if (Char.IsUpper(cLitera))
       {
-        char cMala = Char.ToLower(cLara);
+        char cMala = Char.ToLower(cLitera);
         string sWyraz = sTekst.Remove(0, 1);
         sWyraz = cMala + sWyraz;
 
@@ -67,10 +67,10 @@ namespace TermoLogger
         if (oNode != null)
         {
           sWyraz = oNode.InnerText;          
-          cLara  = sWyraz[0];
-          cLara  = Char.ToUpper(cLara);
+          cLitera = sWyraz[0];
+          cLitera = Char.ToUpper(cLitera);
           sWyraz = sWyraz.Remove(0, 1);
-          sWyraz = cLara + sWyraz;
+          sWyraz = cLitera + sWyraz;
           return sWyraz;
         }
       }
@@ -194,18 +194,18 @@ namespace TermoLogger
     
     public static void TranslateControl(object oObject, eLanguages eLangTo, eLanguages eLangFrom = eLanguages.Polish)
     {      
-      string oOb = oObject as string;
-      if (oOb != null)
-        oObject = TranslateText(oOb, eLangTo, eLangFrom);
+      string sText = oObject as string;
+      if (sText != null)
+        oObject = TranslateText(sText, eLangTo, eLangFrom);
       
       ComboBox oComboBox = oObject as ComboBox;
       if (oComboBox != null)
       {
         for (int i = 0; i < oComboBox.Items.Count; i++)
           {                      
-            string oLista        = oComboBox.Items[i] as String;
-            if (oLista != null)
-              oComboBox.Items[i] = TranslateText(oLista, eLangTo, eLangFrom);
+            string sItem         = oComboBox.Items[i] as String;
+            if (sItem != null)
+              oComboBox.Items[i] = TranslateText(sItem, eLangTo, eLangFrom);
           }
         return;
       }
@@ -214,8 +214,8 @@ namespace TermoLogger
       if (oToolStrip != null)
       {
         oToolStrip.Text = TranslateText(oToolStrip.Text, eLangTo, eLangFrom);
-        foreach (object  Dod in oToolStrip.Items)                   
-          TranslateControl((ToolStripItem)Dod, eLangTo, eLangFrom);
+        foreach (ToolStripItem ToolMenu in oToolStrip.Items)
+          TranslateControl(ToolMenu, eLangTo, eLangFrom);
         return;
       }
 
@@ -270,12 +270,12 @@ namespace TermoLogger
         TranslateControl(oDataGridView.ContextMenuStrip, eLangTo, eLangFrom);
       }
 
-      Control oOb2 = oObject as Control;
-      if (oOb2 != null)
+      Control oControl = oObject as Control;
+      if (oControl != null)
       {
-        oOb2.Text = TranslateText(oOb2.Text, eLangTo, eLangFrom);
-        foreach (Control oOb3 in oOb2.Controls)
-          TranslateControl(oOb3, eLangTo, eLangFrom);
+        oControl.Text = TranslateText(oControl.Text, eLangTo, eLangFrom);
+        foreach (Control oChild in oControl.Controls)
+          TranslateControl(oChild, eLangTo, eLangFrom);
       }
     }   
   }    

@@ -17,7 +17,7 @@ namespace TermoLogger
         public static Document oMigraDocDocument = null;
         public static MigraDocCore.Rendering.DocumentRenderer oDocRenderer = null;
         static FormWait oFormWait;
-        static int lastPercentHack = -1;
+        static int iLastPercent = -1;
         const int MAX_LINES = 4;
 
         const string sWaitText = "Czekaj. Trwa przetwarzanie danych";
@@ -34,9 +34,9 @@ namespace TermoLogger
             // Repaints only when the whole percent changes, so the wait window is not refreshed on
             // every progress step.
             int percent = e.Value * 100 / e.Maximum;
-            if (percent != lastPercentHack)
+            if (percent != iLastPercent)
             {
-                lastPercentHack = percent;
+                iLastPercent = percent;
 
                 oFormWait.label1.Text = Tr(sWaitText);
                 oFormWait.Refresh();

@@ -601,12 +601,12 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             // Wartość w sekundach przesunięta o 8 bitów
-            long iMilisenconds = (int)uInt32Value >> 8;
+            long iTicks = (int)uInt32Value >> 8;
             // The register holds whole seconds above the low 8 bits. Example: a raw value of
             // 0x00003C00 shifted by 8 gives 60 s, times 10,000,000 ticks that is a TimeSpan of one
             // minute.
-            iMilisenconds *= 10000000;
-            oTimeSpan = new TimeSpan(iMilisenconds);
+            iTicks *= TimeSpan.TicksPerSecond;
+            oTimeSpan = new TimeSpan(iTicks);
 
             // Wyswietlenie co ile sekund
             sValue = oTimeSpan.Value.Days + "d : " + oTimeSpan.Value.Hours + "h : "
@@ -710,9 +710,9 @@ namespace TermoLogger
 
     public class CParTempHumBase : CModbusDoubleWordParametr
     {
-        protected float? q;
+        protected float? fDecodedTemp;
 
-        protected float? r;
+        protected float? fDecodedHum;
 
         protected string sTemp = "";
         protected string sHum = "";
@@ -730,22 +730,22 @@ namespace TermoLogger
             uint uiVal = oBuforWord[0]; // Temperatura
 
             uiVal >>= 1;
-            q = Gl.Decode_TempHum((Int32)uiVal);
+            fDecodedTemp = Gl.Decode_TempHum((Int32)uiVal);
 
-            sTemp = String.Format("{0:0.0}", q);
+            sTemp = String.Format("{0:0.0}", fDecodedTemp);
 
             uiVal = Gl.MakeLong(oBuforWord[0], oBuforWord[1]);  // Wilgotność
             uiVal >>= 4;
             uiVal &= 8191;
-            r = Gl.Decode_TempHum((Int32)uiVal);
+            fDecodedHum = Gl.Decode_TempHum((Int32)uiVal);
 
-            sHum = String.Format("{0:0.0}", r);
+            sHum = String.Format("{0:0.0}", fDecodedHum);
         }
 
         protected override void ClearValue()
         {
-            q = null;
-            r = null;
+            fDecodedTemp = null;
+            fDecodedHum = null;
             sTemp = "";
             sHum = "";
             base.ClearValue();
@@ -774,27 +774,27 @@ namespace TermoLogger
         }
 
         // Konwersja wartości dziesiętnej (z jednym miejscem po przecinku) na format BCD
-        public UInt16 SP_DecimalToBCD(decimal fDate)
+        public UInt16 SP_DecimalToBCD(decimal dValue)
         {
             // Konwersja Input to BCD format
             bool bNeg = false;
 
-            if (fDate < 0)
+            if (dValue < 0)
             {
                 bNeg = true;
             }
 
             // Digits are truncated, not rounded. Example: 25.3 gives 253, so the digits are 3, 5,
             // 2 and 0, and the result is 0x0253.
-            int fTemp = (int)(Math.Abs(fDate) * 10);
-            byte fDigit = (byte)(fTemp % 10);
+            int iTemp = (int)(Math.Abs(dValue) * 10);
+            byte bDigit = (byte)(iTemp % 10);
 
-            fTemp = fTemp / 10;
-            byte bFirst = (byte)(fTemp % 10);
-            fTemp = fTemp / 10;
-            byte bSecond = (byte)(fTemp % 10);
-            fTemp = fTemp / 10;
-            byte bThird = (byte)(fTemp % 10);
+            iTemp = iTemp / 10;
+            byte bFirst = (byte)(iTemp % 10);
+            iTemp = iTemp / 10;
+            byte bSecond = (byte)(iTemp % 10);
+            iTemp = iTemp / 10;
+            byte bThird = (byte)(iTemp % 10);
 
             int iRet = 0;
 
@@ -813,16 +813,16 @@ namespace TermoLogger
             iRet <<= 4;
             iRet |= bFirst;
             iRet <<= 4;
-            iRet |= fDigit;
+            iRet |= bDigit;
 
             return (UInt16)iRet;
         }
 
         // Konwersja BCD -> decimal
-        public decimal SP_BCDToDecimal(int iDate)
+        public decimal SP_BCDToDecimal(int iValue)
         {
             // This is the inverse of SP_DecimalToBCD. Example: 0x4125 decodes to -12.5.
-            int iCnt = iDate;
+            int iCnt = iValue;
             int bSpecial = iCnt & 0x0f;
             iCnt >>= 4;
             int bFirst = iCnt & 0x0f;
@@ -858,7 +858,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fTemp = q;
+            fTemp = fDecodedTemp;
             sValue = sTemp;
         }
 
@@ -883,7 +883,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fHum = r;
+            fHum = fDecodedHum;
             sValue = sHum;
         }
 
@@ -922,7 +922,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fTemp = q;
+            fTemp = fDecodedTemp;
             sValue = sTemp;
         }
 
@@ -936,12 +936,12 @@ namespace TermoLogger
         {
             FormConvertable oForm = new FormConvertable("Temperatura. Dolny próg", -99, 200, fTemp);
 
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && r != null)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && fDecodedHum != null)
             {
                 // Temperature and humidity thresholds share one register pair, so the humidity
-                // value from the last read is resent unchanged; nothing is written until r has been
-                // read.
-                WriteToPLC(oForm.fValue, r.Value);
+                // value from the last read is resent unchanged; nothing is written until fDecodedHum
+                // has been read.
+                WriteToPLC(oForm.fValue, fDecodedHum.Value);
             }
         }
     }
@@ -962,7 +962,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fHum = r;
+            fHum = fDecodedHum;
             sValue = sHum;
         }
 
@@ -975,11 +975,11 @@ namespace TermoLogger
         public override void ChangeParameter()
         {
             FormConvertable oForm = new FormConvertable("Wilgotność. Dolny próg", 0, 100, fHum);
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && q != null)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && fDecodedTemp != null)
             {
                 // The temperature value from the last read is resent with the new humidity,
                 // because both live in one register pair.
-                WriteToPLC(q.Value, oForm.fValue);
+                WriteToPLC(fDecodedTemp.Value, oForm.fValue);
             }
         }
     }
@@ -996,7 +996,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fTemp = q;
+            fTemp = fDecodedTemp;
             sValue = sTemp;
         }
 
@@ -1010,9 +1010,9 @@ namespace TermoLogger
         {
             FormConvertable oForm = new FormConvertable("Temperatura. Górny próg", -99, 200, fTemp);
 
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && r != null)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fTemp && fDecodedHum != null)
             {
-                WriteToPLC(oForm.fValue, r.Value);
+                WriteToPLC(oForm.fValue, fDecodedHum.Value);
             }
         }
     }
@@ -1032,7 +1032,7 @@ namespace TermoLogger
         protected override void RefreshOk()
         {
             base.RefreshOk();
-            fHum = r;
+            fHum = fDecodedHum;
             sValue = sHum;
         }
 
@@ -1045,9 +1045,9 @@ namespace TermoLogger
         public override void ChangeParameter()
         {
             FormConvertable oForm = new FormConvertable("Wilgotność. Górny próg", 0, 100, fHum);
-            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && q != null)
+            if (oForm.ShowDialog() == DialogResult.OK && oForm.fValue != fHum && fDecodedTemp != null)
             {
-                WriteToPLC(q.Value, oForm.fValue);
+                WriteToPLC(fDecodedTemp.Value, oForm.fValue);
             }
         }
     }
@@ -1142,13 +1142,13 @@ namespace TermoLogger
             {
                 if (bReadPLC)
                 {
-                    UInt16 HiDWord = Gl.MakeWord(Gl.LoByte(oBuforWord[0]), Gl.HiByte(oBuforWord[1]));
-                    byte Month = Gl.LoByte(oBuforWord[1]);
-                    byte Year = Gl.HiByte(oBuforWord[2]);
+                    UInt16 ui16Year = Gl.MakeWord(Gl.LoByte(oBuforWord[0]), Gl.HiByte(oBuforWord[1]));
+                    byte ui8Month = Gl.LoByte(oBuforWord[1]);
+                    byte ui8Day = Gl.HiByte(oBuforWord[2]);
 
                     // Each field passes through BCD conversion before the DateTime is built. An
                     // impossible combination throws, and the catch clears the value.
-                    DateTime oTemp = new DateTime(Gl.BCDToWord(HiDWord), Gl.BCDToWord(Month), Gl.BCDToWord(Year));
+                    DateTime oTemp = new DateTime(Gl.BCDToWord(ui16Year), Gl.BCDToWord(ui8Month), Gl.BCDToWord(ui8Day));
                     sValue = oTemp.ToShortDateString();
                     oDate = oTemp;
                     bValueOk = true;
