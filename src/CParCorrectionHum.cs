@@ -32,7 +32,7 @@ namespace TermoLogger
         public override void ChangeParameter()
         {
             // Range is limited to -10 to 10 so the encoded value stays within one byte.
-            FormConvertable oForm = new FormConvertable(sName, (float)-10, (float)10, fHum);
+            FormConvertable oForm = new FormConvertable(sName, -10, 10, fHum);
 
             if (oForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;

@@ -33,7 +33,7 @@ namespace TermoLogger
         {
             // Accepted range is -10 to 10. Values outside roughly -12.8 to 12.7 would not fit into
             // one byte.
-            FormConvertable oForm = new FormConvertable(sName, (float)-10, (float)10, fTemp);
+            FormConvertable oForm = new FormConvertable(sName, -10, 10, fTemp);
 
             if (oForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;

@@ -108,16 +108,12 @@ namespace TermoLogger
 
         public string GetInfo()
         {
-            string sDate = "              ";
-            string sTimeSpan = "";
-
-            sDate = oStartDateTime.ToString();
-
-            sTimeSpan = GetTimeSpan();
+            string sDate = oStartDateTime.ToString();
+            string sTimeSpan = GetTimeSpan();
 
              string s = Tr("Nazwa Loggera: ") + sLoggerName;
              string s1 = Tr("Typ: ") + sLoggerType + "       " + Tr("Numer seryjny: ") + sSerialNumber;
-             string s2 = Tr("Start: ") + sDate + "  " + Tr("Okres: ") + sTimeSpan; ;
+             string s2 = Tr("Start: ") + sDate + "  " + Tr("Okres: ") + sTimeSpan;
              string sInfo = s + Environment.NewLine + s1 + Environment.NewLine + s2;
              return sInfo;
         }

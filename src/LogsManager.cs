@@ -485,8 +485,8 @@ namespace TermoLogger
 
             for (int i = 1; i <= iCount; i++)
             {
-                float fTemp = (float)rand.Next(-10, 500) / 10f;
-                float fHum = (float)rand.Next(500, 900) / 10f;
+                float fTemp = rand.Next(-10, 500) / 10f;
+                float fHum = rand.Next(500, 900) / 10f;
 
                 Log oLog = new Log(i, oTimeTemp, fTemp, fHum);
                 oTimeTemp += oFile.oTimeSpan;

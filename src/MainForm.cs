@@ -271,8 +271,6 @@ namespace TermoLogger
         /// </summary>
         void RefreshStatus()
         {
-            const bool bo = true;
-       
             var sStatus = "";
             var sStatusRej = "";
             var bVisibleButtonRegister = false;
@@ -282,10 +280,7 @@ namespace TermoLogger
 
             if (bHIDPortOpen)
             {
-                if (bHIDPortOpen == bo)
-                {
-                    sStatusRej = Tr("Interfejs USB jest podłączony");
-                }
+                sStatusRej = Tr("Interfejs USB jest podłączony");
             }
             else
             {

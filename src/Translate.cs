@@ -16,7 +16,6 @@ namespace TermoLogger
     {      
       oXmlDocument = new XmlDocument();
       oXmlDocument.LoadXml(ThermoLogger.Properties.Resources.Lang);
-      oXmlDocument.SelectSingleNode("//records/record[@name='Plik']/PL");
     }
 
     public static string FindText(string sTekst, eLanguages eLangTo, eLanguages eLangFrom, string sNazwa)

@@ -58,8 +58,6 @@ namespace TermoLogger
 
     private void bgWorker_DoWork(Object sender, DoWorkEventArgs e)
     {
-      Form oForm = (Form)e.Argument;      
-
       if (!UpdateXml.ExistsOnServer(UpdateXmlLocation))
       {
         e.Cancel = true;

@@ -287,8 +287,8 @@ namespace TermoLogger
 
 
         /// <summary>
-        /// Joins at most MAX_LINES lines; the MaxLines argument is not used. Example: six lines
-        /// give the first four, joined with newlines and no trailing one.
+        /// Joins at most MaxLines lines. Example: six lines with MaxLines 4 give the first four,
+        /// joined with newlines and no trailing one.
         /// </summary>
         static string RemoveLines(string[] oTekst, int MaxLines)
         {
@@ -301,7 +301,7 @@ namespace TermoLogger
 
                 iLinii++;
 
-                if (iLinii >= MAX_LINES)
+                if (iLinii >= MaxLines)
                 {
                     break;
                 }

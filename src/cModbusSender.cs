@@ -127,7 +127,7 @@ namespace TermoLogger
         public static void AddToHistoryList(cModbusFrame oRamka)
         {
             // premiujemy ramki wysłane przy ograniczonym rozmiarze ogólnej listy, listę czyścimy gdy jest za długa
-            if (oHistoryList.Count > 80) { oHistoryList.Clear(); GM.Log("Lista zapytań Modbus przepełniona".ToString()); };
+            if (oHistoryList.Count > 80) { oHistoryList.Clear(); GM.Log("Lista zapytań Modbus przepełniona"); };
             oHistoryList.Add(oRamka);
         }
 

@@ -89,8 +89,6 @@ namespace TermoLogger
       if (GM.bHIDPortOpen == false)
         return;
 
-      Pen oPenOk = Pens.Brown;
-
       Brush oBrushOk = Brushes.Green;
       Brush oBrushError = Brushes.Red;
       Brush oBrushLogs = Brushes.Yellow;
