@@ -370,16 +370,16 @@ namespace TermoLogger
                 // blokady edycji parametrów
 
                 CParManager.oParLoggerName.EditionLock(bLogging); // blokujemy zmianę nazwy rejestratora
-                CParManager.oParClockDateTime.EditionLock(bLogging);  // blokikum when recorder is logging
+                CParManager.oParClockDateTime.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
 
-                CParManager.oParMaxTemp.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParMinTemp.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParMaxHum.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParMinHum.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParStartLog.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParWrapArround.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParStartLogDateTime.EditionLock(bLogging);  // blokikum when recorder is logging
-                CParManager.oParWriteFrequency.EditionLock(bLogging);  // blokikum when recorder is logging
+                CParManager.oParMaxTemp.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParMinTemp.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParMaxHum.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParMinHum.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParStartLog.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParWrapArround.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParStartLogDateTime.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
+                CParManager.oParWriteFrequency.EditionLock(bLogging);  // blokujemy gdy rejestrator loguje
 
                 delReadConfig_1?.Invoke(oRamka);
                 RefreshStatus(); // powiadamiamy mainformę o zmianie aktualizacji
