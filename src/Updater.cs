@@ -93,9 +93,7 @@ namespace TermoLogger
       catch (Exception)
       {
         if (bSilent == false)
-          MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
-            Tr("Proszę spróbować ponownie później."),
-            Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+          ShowDownloadProblem();
       }
       finally
       {
@@ -110,9 +108,7 @@ namespace TermoLogger
     {
       if ((IsPlainFileName(update.FileName) == false) || (HasShellOperators(update.LaunchArgs) == true))
       {
-        MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
-          Tr("Proszę spróbować ponownie później."), 
-          Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        ShowDownloadProblem();
         return;
       }
 
@@ -137,10 +133,15 @@ namespace TermoLogger
       }
       else
       {
-        MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
-          Tr("Proszę spróbować ponownie później."), 
-          Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        ShowDownloadProblem();
       }
+    }
+
+    private void ShowDownloadProblem()
+    {
+      MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" +
+        Tr("Proszę spróbować ponownie później."),
+        Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void UpdateApplication(string tempFilePath, string currentPath, string newPath, string launchArgs)
